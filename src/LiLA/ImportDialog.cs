@@ -190,7 +190,7 @@ namespace LiLA {
                     // the most fields wins. The strict comparison keeps the earlier delimiter on a
                     // tie: for "a;b,c" both comma and semicolon give 2 fields, so comma is used.
                     for (var i = 0; i < availableDelimeters.Length; i++) {
-                        using (var csv = new CsvReader(new StreamReader(fileName, fileEncoding), false, availableDelimeters[i])) {
+                        using (var csv = new Csv.CsvReader(new StreamReader(fileName, fileEncoding), false, availableDelimeters[i])) {
                             if (csv.FieldCount > maxColumnsFileValue) {
                                 maxColumnsFileValue = csv.FieldCount;
                                 maxColumnsFileIndex = i;
@@ -198,7 +198,7 @@ namespace LiLA {
                         }
                     }
                     if (maxColumnsFileIndex > -1) {
-                        using (var csv = new CsvReader(new StreamReader(fileName, fileEncoding), false, availableDelimeters[maxColumnsFileIndex])) {
+                        using (var csv = new Csv.CsvReader(new StreamReader(fileName, fileEncoding), false, availableDelimeters[maxColumnsFileIndex])) {
                             var count = csv.FieldCount;
                             // ListView.Clear removes columns as well as items, so the headers are
                             // rebuilt for each file.

@@ -351,7 +351,7 @@ namespace LiLA
             // starts ascending.
             ascending = (column == lastClickedColumn) ? !ascending : true;
             string sortColumn;
-            ListComparerForSingleData.SortType sortType;
+            Comparer.SortType sortType;
             if (radioButtonHistory.Checked || radioButtonOverdueOnly.Checked)
             {
                 // The overdue view has no "Rueckgabe" column, so displayed columns after 3 shift
@@ -365,35 +365,35 @@ namespace LiLA
                 {
                     case 0:
                         sortColumn = "Buchnummer";
-                        sortType = ListComparerForSingleData.SortType.Number;
+                        sortType = Comparer.SortType.Number;
                         break;
                     case 1:
                         sortColumn = "Titel";
-                        sortType = ListComparerForSingleData.SortType.String;
+                        sortType = Comparer.SortType.String;
                         break;
                     case 2:
                         sortColumn = "Autor";
-                        sortType = ListComparerForSingleData.SortType.String;
+                        sortType = Comparer.SortType.String;
                         break;
                     case 3:
                         sortColumn = "Verleihdatum";
-                        sortType = ListComparerForSingleData.SortType.Date;
+                        sortType = Comparer.SortType.Date;
                         break;
                     case 4:
                         sortColumn = "Rueckgabe";
-                        sortType = ListComparerForSingleData.SortType.Date;
+                        sortType = Comparer.SortType.Date;
                         break;
                     case 5:
                         sortColumn = "Sollrueckgabe";
-                        sortType = ListComparerForSingleData.SortType.Date;
+                        sortType = Comparer.SortType.Date;
                         break;
                     case 6:
                         sortColumn = "Leser";
-                        sortType = ListComparerForSingleData.SortType.String;
+                        sortType = Comparer.SortType.String;
                         break;
                     default:
                         sortColumn = "Buchnummer";
-                        sortType = ListComparerForSingleData.SortType.Number;
+                        sortType = Comparer.SortType.Number;
                         break;
                 }
             }
@@ -409,23 +409,23 @@ namespace LiLA
                 {
                     case 0:
                         sortColumn = radioButtonCountersReader.Checked ? "Lesernummer" : "Buchnummer";
-                        sortType = ListComparerForSingleData.SortType.Number;
+                        sortType = Comparer.SortType.Number;
                         break;
                     case 1:
                         sortColumn = radioButtonCountersReader.Checked ? "Name" : "Titel";
-                        sortType = ListComparerForSingleData.SortType.String;
+                        sortType = Comparer.SortType.String;
                         break;
                     case 2:
                         sortColumn = "Autor";
-                        sortType = ListComparerForSingleData.SortType.String;
+                        sortType = Comparer.SortType.String;
                         break;
                     case 3:
                         sortColumn = "Counter";
-                        sortType = ListComparerForSingleData.SortType.Number;
+                        sortType = Comparer.SortType.Number;
                         break;
                     default:
                         sortColumn = radioButtonCountersReader.Checked ? "Lesernummer" : "Buchnummer";
-                        sortType = ListComparerForSingleData.SortType.Number;
+                        sortType = Comparer.SortType.Number;
                         break;
                 }
             }

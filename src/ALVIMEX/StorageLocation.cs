@@ -1,0 +1,8 @@
+namespace ALVIMEX
+{
+    internal enum StorageLocation
+    {
+        User,
+        Machine
+    }
+}

@@ -1,0 +1,11 @@
+namespace ALVIMEX
+{
+    public enum VersionCheckerResult
+    {
+        Ready,
+        Running,
+        Newer,
+        NotNewer,
+        Failed
+    }
+}

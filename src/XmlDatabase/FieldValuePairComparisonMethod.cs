@@ -1,0 +1,11 @@
+namespace XmlDatabase
+{
+	internal enum FieldValuePairComparisonMethod
+	{
+		Equal,
+		EqualIgnoreCase,
+		NotEqual,
+		Smaller,
+		Greater
+	}
+}
