@@ -16,9 +16,11 @@ namespace LiLA.Tests
     {
         static LiLATest()
         {
-            if (Directory.Exists(AlterVerwalterDatabase.DataPath))
-                Directory.Delete(AlterVerwalterDatabase.DataPath, true);
-            Directory.CreateDirectory(AlterVerwalterDatabase.DataPath);
+            var data = Directory.CreateDirectory(AlterVerwalterDatabase.DataPath);
+            foreach (var dir in data.GetDirectories())
+                dir.Delete(true);
+            foreach (var file in data.GetFiles())
+                file.Delete();
         }
 
         internal static AlterVerwalterDatabase AVDB => AlterVerwalterDatabase.Instance;

@@ -1,0 +1,15 @@
+// SKELETON, to be replaced: only the signatures its callers need, so the build compiles while
+// the real class is written.
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace LiLA
+{
+    internal class MultipleBooksFound : LocalizationForm
+    {
+        internal MultipleBooksFound(List<OnlineData.Entry> entries, bool showService) { }
+        internal OnlineData.Entry SelectedItem { get; private set; }
+    }
+}
