@@ -1,11 +1,14 @@
-// SKELETON, to be replaced: only the signatures its callers need, so the build compiles while
-// the real class is written.
-using System.Collections.Generic;
-using System.Drawing;
-using System.Threading;
-using System.Windows.Forms;
-
 namespace LiLA
 {
-    internal class AboutDialog : LocalizationForm { }
+    /// <summary>
+    /// Shows what LiLA is and its licence state; every locked feature opens it.
+    /// </summary>
+    internal partial class AboutDialog : LocalizationForm
+    {
+        public AboutDialog()
+        {
+            InitializeComponent();
+            Localization.ApplyLocalization(this);
+        }
+    }
 }
