@@ -84,13 +84,13 @@ namespace LiLA
             if (rent != null)
             {
                 AVDB.ReturnBook(rent.Id, out log);
-                Report(true, Localization.Translation("L_BARCODE_RETURNED") + " " + log);
+                Report(true, string.Format(Localization.Translation("L_BARCODE_RETURNED"), log));
                 return;
             }
             var book = AVDB.GetAvailableBookFromId(code);
             if (book == null)
             {
-                Report(false, Localization.Translation("L_BARCODE_NOT_FOUND") + " " + code + ": " + Localization.Translation("_SCANNED_BOOK_NOT_FOUND"));
+                Report(false, string.Format(Localization.Translation("L_BARCODE_NOT_FOUND"), code) + " " + Localization.Translation("_SCANNED_BOOK_NOT_FOUND"));
             }
             else if (_CurrentReader == null)
             {
@@ -99,7 +99,7 @@ namespace LiLA
             else
             {
                 AVDB.RentBook(book.Id, _CurrentReader.Id, out log);
-                Report(true, Localization.Translation("L_BARCODE_RENTED") + " " + log);
+                Report(true, string.Format(Localization.Translation("L_BARCODE_RENTED"), log));
             }
         }
 
@@ -130,7 +130,7 @@ namespace LiLA
         {
             labelCurrentReader.Text = _CurrentReader == null
                 ? string.Empty
-                : Localization.Translation("L_CURRENT_READER") + " " + _CurrentReader["Name"] + " (" + _CurrentReader.Id + ")";
+                : string.Format(Localization.Translation("L_CURRENT_READER"), _CurrentReader["Name"] + " (" + _CurrentReader.Id + ")");
         }
 
         private void labelCurrentReader_LanguageChanged(object sender, EventArgs e)

@@ -71,7 +71,7 @@ namespace LiLA.Tests
             Assert.Contains("Reader Seven", CurrentReaderText);
             Scan("T7-B1");
             Assert.Contains(AVDB.GetCurrentBookRentsOf("T7-R1"), r => r["Buchnummer"] == "T7-B1");
-            Assert.StartsWith(Localization.Translation("L_BARCODE_RENTED"), LatestMessage);
+            Assert.StartsWith(string.Format(Localization.Translation("L_BARCODE_RENTED"), ""), LatestMessage);
 
             // With a scanner that sends Return, the pause alone completes nothing; Return does.
             AlterVerwalterDatabase.ScannerSendsReturn = true;
@@ -83,7 +83,7 @@ namespace LiLA.Tests
             Assert.Equal("", Box.Text);
             Assert.Null(AVDB.GetBookRentFromBookId("T7-B1"));
             Assert.NotNull(AVDB.GetAvailableBookFromId("T7-B1"));
-            Assert.StartsWith(Localization.Translation("L_BARCODE_RETURNED"), LatestMessage);
+            Assert.StartsWith(string.Format(Localization.Translation("L_BARCODE_RETURNED"), ""), LatestMessage);
         }
 
         [Fact]
