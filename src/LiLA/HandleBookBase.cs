@@ -63,6 +63,8 @@ namespace LiLA {
       if (_SelectedRentIndex > -1 && ListViewBook.VirtualListSize > 0) {
         ListViewBook.SelectedIndices.Add(_SelectedRentIndex);
       }
+      // Rebuilding the list drops its selection without an event, so the label is set here too.
+      ListViewBook_SelectedIndexChanged();
       BarcodeReady.Set();
     }
 

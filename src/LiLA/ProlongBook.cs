@@ -1,14 +1,80 @@
-// SKELETON, to be replaced: only the signatures its callers need, so the build compiles while
-// the real class is written.
-using System.Collections.Generic;
-using System.Drawing;
-using System.Threading;
+using System;
 using System.Windows.Forms;
+using XmlDatabase;
 
 namespace LiLA
 {
-    internal class ProlongBook : HandleBookBase
+    /// <summary>
+    /// Extends a loan: the open loans are searched by book, and B_EXTEND sets the selected one's
+    /// due date to the date shown.
+    /// </summary>
+    internal partial class ProlongBook : HandleBookBase
     {
-        internal ProlongBook(string bookId) { }
+        internal ProlongBook(string bookId)
+        {
+            InitializeComponent();
+            Localization.ApplyLocalization(this);
+            FilterBookTextBox = textBoxFilter;
+            ListViewBook = listViewBook;
+            LabelRentedBy = labelRentedBy;
+            _PreselectedBook = bookId;
+            SortBook(0);
+            dateTimePickerUntil.Value = AlterVerwalterDatabase.DefaultRentToDate;
+        }
+
+        public override void SetStartFocus()
+        {
+            textBoxFilter.Focus();
+        }
+
+        private void ProlongBook_Load(object sender, EventArgs e)
+        {
+            LoadAndEvents();
+        }
+
+        private void ProlongBook_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            SaveAndEvents();
+        }
+
+        private void textBoxFilter_TextChanged(object sender, EventArgs e)
+        {
+            TextBoxFilter_TextChanged();
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            TextBoxFilter_TimerTick();
+        }
+
+        private void listViewBook_RetrieveVirtualItem(object sender, RetrieveVirtualItemEventArgs e)
+        {
+            ListViewBook_RetrieveVirtualItem(e);
+        }
+
+        private void listViewBook_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            ListViewBook_ColumnClick(e);
+        }
+
+        private void listViewBook_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ListViewBook_SelectedIndexChanged();
+        }
+
+        private void buttonEmptyFilterBox_Click(object sender, EventArgs e)
+        {
+            EmptyFilterBookAndFocus();
+        }
+
+        private void buttonExtend_Click(object sender, EventArgs e)
+        {
+            if (listViewBook.SelectedIndices.Count > 0)
+            {
+                SingleData rent = _ActualBookRents[listViewBook.SelectedIndices[0]];
+                LocalizationForm.AVDB.ProlongBook(rent.Id, dateTimePickerUntil.Value, out string log);
+                labelLog.Text = log;
+            }
+        }
     }
 }

@@ -497,11 +497,12 @@ namespace LiLA
         private void UpdateColumns()
         {
             listView1.BeginUpdate();
-            // The size drops to 0 before Clear so no row is requested while the old columns are
-            // gone. Clear removes the columns as well as the items.
+            // The size drops to 0 before the columns go, so no row is requested while they are
+            // gone. A virtual list holds no items to clear (Mono throws on Items.Clear in virtual
+            // mode).
             listView1.VirtualListSize = 0;
             labelInfo.Text = string.Empty;
-            listView1.Clear();
+            listView1.Columns.Clear();
             List<string> names = new List<string> { "#" };
             if (radioButtonHistory.Checked || radioButtonOverdueOnly.Checked)
             {
@@ -540,8 +541,10 @@ namespace LiLA
             names.ForEach(sColumn => listView1.Columns.Add(sColumn));
             foreach (ColumnHeader column in listView1.Columns)
             {
-                // -2 sizes each column to its header text. Retrieved rows then widen it further.
-                column.Width = -2;
+                // Each column starts at its header text's width (measured, since Mono's automatic
+                // width -2 enumerates the items, which throws in a virtual list). Retrieved rows
+                // then widen it further.
+                column.Width = TextRenderer.MeasureText(column.Text, listView1.Font).Width + 10;
             }
             listView1.EndUpdate();
             if (radioButtonCountersBooks.Checked)
@@ -607,15 +610,11 @@ namespace LiLA
             bool somethingChecked = listView1.SelectedIndices.Count > 0;
             if (somethingChecked)
             {
-                if (!radioButtonCountersReader.Checked)
-                {
-                    // Reader counter rows carry no book number, so the lend, return and extend
-                    // buttons are not re-evaluated for them.
-                    SingleData renter = LocalizationForm.AVDB.GetRenterOf(_AvailableData[listView1.SelectedIndices[0]]["Buchnummer"]);
-                    // A book with a current renter can be returned or extended but not lent again.
-                    buttonBookProlong.Enabled = buttonBookUnrent.Enabled = renter != null;
-                    buttonRentBook.Enabled = renter == null;
-                }
+                // A reader counter row has no book, so it can only be lent to. A book with a
+                // current renter can be returned or extended but not lent again.
+                SingleData renter = radioButtonCountersReader.Checked ? null : LocalizationForm.AVDB.GetRenterOf(_AvailableData[listView1.SelectedIndices[0]]["Buchnummer"]);
+                buttonBookProlong.Enabled = buttonBookUnrent.Enabled = renter != null;
+                buttonRentBook.Enabled = renter == null;
             }
             else
             {
@@ -629,7 +628,7 @@ namespace LiLA
             if (listView1.SelectedIndices.Count > 0)
             {
                 bool countersReader = radioButtonCountersReader.Checked;
-                string id = _AvailableData[listView1.SelectedIndices[0]]["Buchnummer"];
+                string id = _AvailableData[listView1.SelectedIndices[0]][countersReader ? "Lesernummer" : "Buchnummer"];
                 Program.openRentBook(true,
                     countersReader ? id : null,
                     countersReader ? null : id);
