@@ -130,7 +130,7 @@ namespace LiLA
         {
             labelCurrentReader.Text = _CurrentReader == null
                 ? string.Empty
-                : string.Format(Localization.Translation("L_CURRENT_READER"), _CurrentReader["Name"] + " (" + _CurrentReader.Id + ")");
+                : Localization.Translation("L_CURRENT_READER") + " " + _CurrentReader["Name"] + " (" + _CurrentReader.Id + ")";
         }
 
         private void labelCurrentReader_LanguageChanged(object sender, EventArgs e)

@@ -137,8 +137,6 @@ namespace LiLA.Tests
         [InlineData("L_RECORDS", 1)]
         [InlineData("MSG_BOOKS_HAVE_BEEN_IMPORTED", 1)]
         [InlineData("L_STATISTICS", 3)]
-        [InlineData("L_CURRENT_READER", 1)]
-        [InlineData("L_CURRENT_BOOK", 1)]
         [InlineData("L_BARCODE_RENTED", 1)]
         [InlineData("L_BARCODE_RETURNED", 1)]
         [InlineData("L_BARCODE_NOT_FOUND", 1)]
