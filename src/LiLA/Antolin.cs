@@ -144,9 +144,9 @@ namespace LiLA
                         Dictionary<string, OnlineData.Entry> all = new Dictionary<string, OnlineData.Entry>();
                         for (int j = 1; j < csv.Count; ++j)
                         {
-                            // Exact match on the trimmed, lowercased search text against the raw
-                            // ISBN columns.
-                            if (csv[j][isbn10]==searchU || csv[j][isbn13]==searchU)
+                            // Exact match on the trimmed, lowercased search text against the ISBN
+                            // columns; an ISBN-10 may end in X.
+                            if (csv[j][isbn10].ToLowerInvariant()==searchU || csv[j][isbn13]==searchU)
                             {
                                 AntolinEntry e = new AntolinEntry(csv[j]);
                                 // Exact matches without a publisher are dropped.

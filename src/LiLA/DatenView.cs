@@ -327,11 +327,11 @@ namespace LiLA
 			switch (column)
 			{
 				case 1:
-					key = radioButtonBooks.Checked ? Localization.Translation("_AUTHOR") : Localization.Translation("_NAME");
+					key = radioButtonBooks.Checked ? "Autor" : "Name";
 					type = Comparer.SortType.String;
 					break;
 				case 2 when radioButtonBooks.Checked:
-					key = Localization.Translation("_TITLE");
+					key = "Titel";
 					type = Comparer.SortType.String;
 					break;
 				default:
@@ -391,10 +391,10 @@ namespace LiLA
 		private void UpdateColumns()
 		{
 			listView1.BeginUpdate();
-			// The size goes to 0 before Clear so no item is requested while the columns are being
-			// replaced.
+			// The size goes to 0 before the columns are replaced so no item is requested meanwhile.
+			// Only the columns are cleared: clearing the items of a virtual list throws.
 			listView1.VirtualListSize = 0;
-			listView1.Clear();
+			listView1.Columns.Clear();
 			listView1.Columns.Add("#");
 			if (radioButtonBooks.Checked)
 			{
@@ -407,6 +407,22 @@ namespace LiLA
 			}
 			listView1.EndUpdate();
 			lastClickedColumn = -1;
+			// The other mode's field would leave the rows unsorted.
+			sort(0);
+		}
+
+		private void listView1_ColumnClick(object sender, ColumnClickEventArgs e)
+		{
+			// The rows start sorted by column 0, so a first click on it reverses them.
+			if (lastClickedColumn < 0)
+			{
+				lastClickedColumn = 0;
+			}
+			sort(e.Column);
+			lastClickedColumn = e.Column;
+			listView1.Invalidate();
+			// The selection keeps its row index, so the details must show the record now there.
+			listView1_SelectedIndexChanged(null, null);
 		}
 
 		/// <summary>
@@ -1106,6 +1122,7 @@ namespace LiLA
 			listView1.UseCompatibleStateImageBehavior = false;
 			listView1.View = System.Windows.Forms.View.Details;
 			listView1.VirtualMode = true;
+			listView1.ColumnClick += listView1_ColumnClick;
 			listView1.RetrieveVirtualItem += listView1_RetrieveVirtualItem;
 			listView1.SelectedIndexChanged += listView1_SelectedIndexChanged;
 			listView1.VirtualItemsSelectionRangeChanged += listView1_VirtualItemsSelectionRangeChanged;
