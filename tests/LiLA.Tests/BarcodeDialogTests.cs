@@ -12,14 +12,18 @@ namespace LiLA.Tests
     /// </summary>
     public class BarcodeDialogTests : LiLATest, IDisposable
     {
-        readonly bool _SendsReturn = AlterVerwalterDatabase.ScannerSendsReturn;
-        readonly int _ResetSeconds = AlterVerwalterDatabase.SecondsToResetScannedReader;
-        readonly bool _SuccessSound = AlterVerwalterDatabase.BarcodePlaySuccessSound;
-        readonly bool _FailSound = AlterVerwalterDatabase.BarcodePlayFailSound;
-        readonly BarcodeDialog _Dialog = new BarcodeDialog();
+        // Set in the constructor, after LiLATest has emptied the data folder.
+        readonly bool _SendsReturn, _SuccessSound, _FailSound;
+        readonly int _ResetSeconds;
+        readonly BarcodeDialog _Dialog;
 
         public BarcodeDialogTests()
         {
+            _SendsReturn = AlterVerwalterDatabase.ScannerSendsReturn;
+            _ResetSeconds = AlterVerwalterDatabase.SecondsToResetScannedReader;
+            _SuccessSound = AlterVerwalterDatabase.BarcodePlaySuccessSound;
+            _FailSound = AlterVerwalterDatabase.BarcodePlayFailSound;
+            _Dialog = new BarcodeDialog();
             AlterVerwalterDatabase.ScannerSendsReturn = false;
             AlterVerwalterDatabase.BarcodePlaySuccessSound = false;
             AlterVerwalterDatabase.BarcodePlayFailSound = false;
