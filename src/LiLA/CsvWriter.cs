@@ -63,9 +63,9 @@ namespace LiLA
          {
          for(int i = 0; i < fields.Count; ++i)
             {
-            // A field is quoted when it holds the separator or a quote, and quotes are doubled, so
-            // a"b is written as "a""b". A null field throws here.
-            bool hasSeparatorChar = fields[i].Contains(SeparationChar);
+            // A field is quoted when it holds the separator, a line break or a quote, and quotes
+            // are doubled, so a"b is written as "a""b". A null field throws here.
+            bool hasSeparatorChar = fields[i].Contains(SeparationChar) || fields[i].IndexOfAny(new[] { '\r', '\n' }) >= 0;
             bool hasQuote = fields[i].Contains("\"");
             string replacement = hasQuote ? fields[i].Replace("\"", "\"\"") : fields[i];
 

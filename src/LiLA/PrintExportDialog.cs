@@ -146,7 +146,7 @@ namespace LiLA {
 							// List box items were added in column order, so index j selects the
 							// same column in the list box and in the row's subitems.
 							if (listBoxColumns.GetSelected(j)) {
-								var subItem = item.SubItems[j].Text;
+								var subItem = removeTags(item.SubItems[j].Text);
 								if (stream.Length + subItem.Length >= stream.Capacity) {
 									stream.Capacity += 8192;
 								}
@@ -228,7 +228,7 @@ namespace LiLA {
 		}
 
 		/// <summary>
-		/// Labels are images, so bold markers are dropped instead of rendered.
+		/// Labels and CSV cannot show bold, so bold markers are dropped instead of rendered.
 		/// </summary>
 		private static string removeTags(string text) {
 			return text.Replace("@!", "").Replace("@-!", "");
