@@ -1,6 +1,7 @@
 // Stand-in for the CSV library that LiLA/CsvReader.cs and ImportDialog read files with; no package
 // registry serves it. Only the members they call: records of fields split at the delimiter, with
-// quoted fields, doubled quotes, and delimiters and line breaks inside quotes.
+// quoted fields, doubled quotes, and delimiters and line breaks inside quotes. Empty lines are
+// skipped; a record whose field count differs from the first one's is malformed and throws.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,21 +36,22 @@ namespace Csv
             _Current = _Next;
             if (_Current == null)
                 return false;
+            if (_Current.Count != FieldCount)
+                throw new InvalidDataException(string.Format("The record has {0} fields where {1} were expected.", _Current.Count, FieldCount));
             _Next = ReadRecord();
             return true;
         }
 
-        /// <summary>
-        /// A field the current record lacks reads as the empty string.
-        /// </summary>
         public string this[int field]
         {
-            get { return field < _Current.Count ? _Current[field] : string.Empty; }
+            get { return _Current[field]; }
         }
 
         private List<string> ReadRecord()
         {
             int c = _Reader.Read();
+            while (c == '\r' || c == '\n')
+                c = _Reader.Read();
             if (c == -1)
                 return null;
             var fields = new List<string>();

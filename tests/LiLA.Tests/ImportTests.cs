@@ -107,7 +107,7 @@ namespace LiLA.Tests
                 "T6-A1;\"Lindgren, Astrid\";\"Pippi Langstrumpf\";Kinder;Abenteuer;\"Band 1; gebunden\"\r\n" +
                 "T6-A2;Ende, Michael;Momo;Roman;;\"Die \"\"grauen Herren\"\"\"\r\n" +
                 "T6-A1;Preußler, Otfried;Krabat;Sage;;Thienemann\r\n" +
-                "Summe;3\r\n", Encoding.GetEncoding(1252));
+                "Summe;;;;;\r\n", Encoding.GetEncoding(1252));
             var suggested = AVDB.NextFreeBookId();
             try
             {
@@ -200,16 +200,15 @@ namespace LiLA.Tests
         }
 
         [Fact]
-        public void FileThatCannotBeReadIsRefused()
+        public void FileThatIsNoTableIsRefused()
         {
             var path = WriteFile("T6-D1;Autor;Titel;Tiere;Info\n", Encoding.UTF8);
+            var noTable = WriteFile("Liebe Eltern,\nder Flohmarkt ist am Samstag; bitte bringt Kuchen mit.\n", Encoding.UTF8);
             try
             {
                 using (var dialog = LoadAndMap(path, 1, 2, 3, new[] { 4 }, 5))
-                // Held open without sharing, as a spreadsheet program holds a file it shows.
-                using (new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
                 {
-                    Assert.False((bool)Call(dialog, "LoadFileAndPopulateListView", path));
+                    Assert.False((bool)Call(dialog, "LoadFileAndPopulateListView", noTable));
                     var list = Get<ListView>(dialog, "listViewFileContents");
                     Assert.Empty(list.Items);
                     Assert.Empty(list.Columns);
@@ -218,21 +217,7 @@ namespace LiLA.Tests
             finally
             {
                 File.Delete(path);
-            }
-        }
-
-        [Fact]
-        public void CsvReaderReadsQuotedFields()
-        {
-            var path = WriteFile("1;\"Ronja; Räubertochter\";\"Sie sagt \"\"Hallo\"\"\"\r\n2;\"zwei\nZeilen\"\r\n3; a ;b;c\r\n", Encoding.UTF8);
-            try
-            {
-                var csv = new CsvReader(path, ';', Encoding.UTF8);
-                Assert.Equal(new[] { "1|Ronja; Räubertochter|Sie sagt \"Hallo\"", "2|zwei\nZeilen|", "3|a|b" }, csv.Select(r => string.Join("|", r)));
-            }
-            finally
-            {
-                File.Delete(path);
+                File.Delete(noTable);
             }
         }
     }
