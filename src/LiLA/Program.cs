@@ -29,21 +29,13 @@ namespace LiLA
         private static readonly List<Control> _ListPrintDialog = new List<Control>();
         private static Main mainWindow;
         private static BarcodeDialog _BarcodeDialog;
+        private static FileStream _DataFolderLock;
 
         [STAThread]
         static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-
-            // The running process counts itself, so a second instance sees more than one match.
-            // The lookup uses the lower-cased product name as the process name.
-            if (Process.GetProcessesByName(Application.ProductName.ToLowerInvariant()).Length > 1)
-            {
-                // There is already one instance of LiLA running
-                MessageBox.Show("LiLA läuft schon. Bitte starten Sie nur eine Instanz." + Environment.NewLine + Environment.NewLine + "LiLA is already running. Please start only one instance.", "Doppelt gemoppelt? / Better safe than sorry?");
-                return;
-            }            
 
             if ((args.Length > 0) && (args[0] == "ignorelicense"))
             {
@@ -75,6 +67,17 @@ namespace LiLA
                     Directory.CreateDirectory(AlterVerwalterDatabase.DataPath);
                 }
             }            
+
+            // The running process counts itself, so a second instance sees more than one match.
+            // The lookup uses the lower-cased product name as the process name. Under Mono other
+            // Mono processes are named after the runtime, so there the lock on the data folder
+            // finds the running instance.
+            if (Process.GetProcessesByName(Application.ProductName.ToLowerInvariant()).Length > 1 || !LockDataFolder())
+            {
+                // There is already one instance of LiLA running
+                MessageBox.Show("LiLA läuft schon. Bitte starten Sie nur eine Instanz." + Environment.NewLine + Environment.NewLine + "LiLA is already running. Please start only one instance.", "Doppelt gemoppelt? / Better safe than sorry?");
+                return;
+            }
 
             // Setup splash screen
             Splash splash = new Splash();
@@ -111,6 +114,9 @@ namespace LiLA
             Thread.Sleep(ALVIMEX.Licensing.Licensed ? 1500 : 8000);
             splash.Close();
 
+            // Created first: the reopened windows without a stored place are placed beside it.
+            mainWindow = new Main();
+
             if (AlterVerwalterDatabase.ReopenWorkspaceOnStartup)
             {
                 if (AlterVerwalterDatabase.ReopenDataViewOnStartup)
@@ -142,7 +148,6 @@ namespace LiLA
                 }
             }
 
-            mainWindow = new Main();
             Application.Run(mainWindow);
 
             // Store the state of the open forms before attempting to close them (esp. to persist that _ListPrintDialog is empty)
@@ -191,6 +196,24 @@ namespace LiLA
 
             // Runs after every closing handler, so the geometry they stored is included.
             AVDB.Save(false, false, false, false);
+        }
+
+        /// <summary>
+        /// Locks a file in the data folder until the process ends; false when another instance
+        /// holds the lock.
+        /// </summary>
+        private static bool LockDataFolder()
+        {
+            _DataFolderLock = new FileStream(Path.Combine(AlterVerwalterDatabase.DataPath, "LiLA.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+            {
+                _DataFolderLock.Lock(0, 1);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
         }
 
         internal static void DownloadAntolin()
