@@ -140,7 +140,7 @@ namespace LiLA.Tests
         [InlineData("L_BARCODE_RENTED", 1)]
         [InlineData("L_BARCODE_RETURNED", 1)]
         [InlineData("L_BARCODE_NOT_FOUND", 1)]
-        [InlineData("L_NEW_VERSION", 1)]
+        [InlineData("L_NEW_VERSION", 2)]
         public void FormatStringsTakeTheirCallersArguments(string key, int count)
         {
             var args = Enumerable.Range(0, count).Select(i => (object)("<arg" + i + ">")).ToArray();

@@ -45,6 +45,10 @@ namespace LiLA.Tests
 
                 RunProgram(new[] { "ignorelicense" }, main =>
                 {
+                    Press(main, Keys.F2);
+                    Assert.Single(Open<DatenView>());
+                    Press(main, Keys.F10);
+                    Assert.Single(Open<ReportView>());
                     Press(main, Keys.F3);
                     Press(main, Keys.F3);
                     Assert.Single(Open<RentBook>());
@@ -62,6 +66,8 @@ namespace LiLA.Tests
                 Assert.True(ALVIMEX.Licensing.IgnoreLicense);
                 Assert.False(ALVIMEX.Licensing.Licensed);
 
+                Assert.True(AlterVerwalterDatabase.ReopenDataViewOnStartup);
+                Assert.True(AlterVerwalterDatabase.ReopenReportViewOnStartup);
                 Assert.True(AlterVerwalterDatabase.ReopenRentBookOnStartup);
                 Assert.True(AlterVerwalterDatabase.ReopenReturnBookOnStartup);
                 Assert.False(AlterVerwalterDatabase.ReopenBarcodeDialogOnStartup);
@@ -81,6 +87,8 @@ namespace LiLA.Tests
                     Assert.Equal(rentPlace, Open<RentBook>().Single().Location);
                     Assert.Equal(main.Location.X + main.Width, Open<UnrentBook>().Single().Location.X);
                     Assert.Single(Open<ProlongBook>());
+                    Assert.Single(Open<DatenView>());
+                    Assert.Single(Open<ReportView>());
                 });
                 Assert.False(ALVIMEX.Licensing.Licensed);
             }
@@ -92,6 +100,10 @@ namespace LiLA.Tests
         {
             WithMain(main =>
             {
+                Click(main, "buttonData");
+                Assert.Single(Open<DatenView>());
+                Click(main, "buttonReporting");
+                Assert.Single(Open<ReportView>());
                 Click(main, "buttonRentBook");
                 Assert.Single(Open<RentBook>());
                 Click(main, "buttonReturn");

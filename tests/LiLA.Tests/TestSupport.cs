@@ -52,13 +52,16 @@ namespace LiLA.Tests
         }
 
         /// <summary>
-        /// Answers the next message box with the given result and hands its text to seen.
+        /// Answers the next message box with the given result and hands its message and title to
+        /// seen.
         /// </summary>
         internal static Timer AnswerMessageBox(DialogResult result, Action<string> seen = null)
         {
             return WhenShown<Form>(box =>
             {
-                seen?.Invoke(string.Join("\n", box.Controls.Cast<Control>().Select(c => c.Text).Append(box.Text)));
+                // Mono's box draws its message itself, from a private field.
+                var message = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box);
+                seen?.Invoke(message + "\n" + box.Text);
                 box.DialogResult = result;
             }, "MessageBoxForm");
         }
