@@ -242,7 +242,6 @@ namespace LiLA
             this.dateTimePickerUntil.Name = "dateTimePickerUntil";
             this.dateTimePickerUntil.Size = new System.Drawing.Size(120, 20);
             this.dateTimePickerUntil.TabIndex = 13;
-            this.dateTimePickerUntil.ValueChanged += new System.EventHandler(this.dateTimePickerUntil_ValueChanged);
             // 
             // buttonRent
             // 

@@ -237,19 +237,43 @@ namespace LiLA
         }
 
         /// <summary>
-        /// The picked date becomes the due date of every later loan this session.
-        /// </summary>
-        private void dateTimePickerUntil_ValueChanged(object sender, EventArgs e)
-        {
-            LocalizationForm.AVDB.TodaysRentToDate = dateTimePickerUntil.Value;
-        }
-
-        /// <summary>
-        /// The reader stays chosen, so the next book can follow at once.
+        /// The reader stays chosen, so the next book can follow at once. A due date other than
+        /// today's usual one is lent only after SpecifyRentLength says what it applies to.
         /// </summary>
         private void buttonRent_Click(object sender, EventArgs e)
         {
-            LocalizationForm.AVDB.RentBook(_SelectedBook.Id, _SelectedReader.Id, out string log);
+            DateTime until = dateTimePickerUntil.Value;
+            string log;
+            if (until.Date == LocalizationForm.AVDB.TodaysRentToDate.Date)
+            {
+                LocalizationForm.AVDB.RentBook(_SelectedBook.Id, _SelectedReader.Id, out log);
+            }
+            else
+            {
+                using (var dialog = new SpecifyRentLength())
+                {
+                    if (dialog.ShowDialog(this) != DialogResult.OK)
+                    {
+                        dateTimePickerUntil.Value = LocalizationForm.AVDB.TodaysRentToDate;
+                        return;
+                    }
+                    if (dialog.ChangeRentLength)
+                    {
+                        AlterVerwalterDatabase.DefaultRentLength = until.Date - DateTime.Today;
+                        LocalizationForm.AVDB.Save(settings: true);
+                    }
+                    if (dialog.ChangeRentLength || dialog.JustToday)
+                    {
+                        LocalizationForm.AVDB.TodaysRentToDate = until;
+                        LocalizationForm.AVDB.RentBook(_SelectedBook.Id, _SelectedReader.Id, out log);
+                    }
+                    else
+                    {
+                        LocalizationForm.AVDB.RentBook(_SelectedBook.Id, _SelectedReader.Id, until, out log);
+                        dateTimePickerUntil.Value = LocalizationForm.AVDB.TodaysRentToDate;
+                    }
+                }
+            }
             labelLog.Text = log;
             textBoxBook.Focus();
             textBoxBook.SelectAll();

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace LiLA.Tests
@@ -75,13 +77,27 @@ namespace LiLA.Tests
             return AVDB.BookRents.Values.Single(r => r["Buchnummer"] == bookId && r["Rueckgabe"].Length == 0);
         }
 
+        /// <summary>
+        /// The due date stored for the book's open loan in BookRents.xml, or null.
+        /// </summary>
+        private static string StoredDueDate(string bookId)
+        {
+            var rents = XDocument.Load(Path.Combine(AlterVerwalterDatabase.DataPath, "BookRents.xml")).Root.Elements("item");
+            return (string)rents.SingleOrDefault(r => (string)r.Attribute("buchnummer") == bookId && string.IsNullOrEmpty((string)r.Attribute("rueckgabe")))?.Attribute("sollrueckgabe");
+        }
+
+        /// <summary>
+        /// The usual date lends without a question; another one asks SpecifyRentLength, whose
+        /// answer sets the loan period, today's date or this loan's date, or lends nothing.
+        /// </summary>
         [Fact]
-        public void RentBookLendsTheChosenBookUntilThePickedDate()
+        public void RentBookAsksWhatAnotherDueDateAppliesTo()
         {
             AVDB.AddReader("T4-R1", "T4 Reader One", "", true);
-            AVDB.AddBook("T4-B1", "T4 Lend Title", "T4 Author", "", "", true);
+            foreach (var id in new[] { "T4-B1", "T4-B5", "T4-B6", "T4-B7", "T4-B8" })
+                AVDB.AddBook(id, "T4 Lend Title " + id, "T4 Author", "", "", true);
             DateTime before = AVDB.TodaysRentToDate;
-            DateTime until = DateTime.Today.AddDays(20);
+            TimeSpan length = AlterVerwalterDatabase.DefaultRentLength;
             try
             {
                 using (var form = new RentBook("T4-R1", "T4-B1"))
@@ -90,25 +106,70 @@ namespace LiLA.Tests
                     Ui.Pump();
                     var books = Get<ListView>(form, "listViewBooks");
                     var rent = Get<Button>(form, "buttonRent");
+                    var picker = Get<DateTimePicker>(form, "dateTimePickerUntil");
                     Assert.Equal(new[] { "T4-B1" }, Rows(books));
                     Assert.Equal("T4 Reader One (T4-R1)", Get<Label>(form, "labelReader").Text);
-                    Assert.Equal("T4 Lend Title (T4-B1)", Get<Label>(form, "labelBook").Text);
+                    Assert.Equal("T4 Lend Title T4-B1 (T4-B1)", Get<Label>(form, "labelBook").Text);
                     Assert.True(rent.Enabled);
 
-                    Get<DateTimePicker>(form, "dateTimePickerUntil").Value = until;
-                    Assert.Equal(until, AVDB.TodaysRentToDate);
-                    rent.PerformClick();
-                    Ui.Pump();
+                    bool asked = false;
+                    string shown = null;
+                    void Lend(string bookId, DateTime until, string choice)
+                    {
+                        form.SetFilter(null, bookId);
+                        WaitFor(() => rent.Enabled && Get<Label>(form, "labelBook").Text.EndsWith("(" + bookId + ")"));
+                        picker.Value = until;
+                        asked = false;
+                        var timer = Ui.WhenShown<SpecifyRentLength>(dialog =>
+                        {
+                            asked = true;
+                            shown = dialog.Controls.Find("labelQuestion", true)[0].Text;
+                            if (choice != null)
+                                Get<RadioButton>(dialog, choice).Checked = true;
+                            Get<Button>(dialog, choice == null ? "buttonCancel" : "buttonOK").PerformClick();
+                        });
+                        rent.PerformClick();
+                        timer.Dispose();
+                        Ui.Pump();
+                    }
 
+                    Lend("T4-B1", AVDB.TodaysRentToDate, "radioButtonOnlyNow");
+                    Assert.False(asked);
                     var loan = OpenRent("T4-B1");
                     Assert.Equal("T4-R1", loan["Lesernummer"]);
-                    Assert.Equal(until.ToShortDateString(), loan["Sollrueckgabe"]);
+                    Assert.Equal(AVDB.TodaysRentToDate.ToShortDateString(), StoredDueDate("T4-B1"));
                     Assert.DoesNotContain(AVDB.AvailableBooks, b => b.Id == "T4-B1");
-                    Assert.Empty(Rows(books));
-                    Assert.Equal("", Get<Label>(form, "labelBook").Text);
-                    Assert.False(rent.Enabled);
                     Assert.Equal("T4 Reader One (T4-R1)", Get<Label>(form, "labelReader").Text);
-                    Assert.Equal(string.Format(Localization.Translation("L_RENT_LOG"), "T4 Reader One", "T4-R1", "T4 Lend Title", "T4-B1", loan["Sollrueckgabe"]), Get<Label>(form, "labelLog").Text);
+                    Assert.Equal(string.Format(Localization.Translation("L_RENT_LOG"), "T4 Reader One", "T4-R1", "T4 Lend Title T4-B1", "T4-B1", loan["Sollrueckgabe"]), Get<Label>(form, "labelLog").Text);
+
+                    DateTime usual = DateTime.Today.AddDays(21);
+                    Lend("T4-B5", usual, "radioButtonChange");
+                    Assert.True(asked);
+                    Assert.Equal(Localization.Translation("L_RENT_LENGTH_DIFFERENT"), shown);
+                    Assert.Equal(usual.ToShortDateString(), StoredDueDate("T4-B5"));
+                    var settings = XDocument.Load(Path.Combine(AlterVerwalterDatabase.DataPath, "Settings.xml")).Root.Elements("item").Single(i => (string)i.Attribute("id") == "Settings");
+                    Assert.Equal("21", (string)settings.Attribute("rentlengthdays"));
+                    Assert.Equal(usual.Date, AVDB.TodaysRentToDate.Date);
+
+                    DateTime today = DateTime.Today.AddDays(10);
+                    Lend("T4-B6", today, "radioButtonJustToday");
+                    Assert.True(asked);
+                    Assert.Equal(today.ToShortDateString(), StoredDueDate("T4-B6"));
+                    Assert.Equal(today.Date, AVDB.TodaysRentToDate.Date);
+                    Assert.Equal(21, AlterVerwalterDatabase.DefaultRentLength.Days);
+
+                    DateTime once = DateTime.Today.AddDays(5);
+                    Lend("T4-B7", once, "radioButtonOnlyNow");
+                    Assert.True(asked);
+                    Assert.Equal(once.ToShortDateString(), StoredDueDate("T4-B7"));
+                    Assert.Equal(today.Date, AVDB.TodaysRentToDate.Date);
+                    Assert.Equal(today.Date, picker.Value.Date);
+
+                    Lend("T4-B8", DateTime.Today.AddDays(3), null);
+                    Assert.True(asked);
+                    Assert.Null(StoredDueDate("T4-B8"));
+                    Assert.Contains(AVDB.AvailableBooks, b => b.Id == "T4-B8");
+                    Assert.Equal(today.Date, picker.Value.Date);
                     form.Close();
                     Assert.Empty(_Errors);
                 }
@@ -116,6 +177,8 @@ namespace LiLA.Tests
             finally
             {
                 AVDB.TodaysRentToDate = before;
+                AlterVerwalterDatabase.DefaultRentLength = length;
+                AVDB.Save(settings: true);
             }
         }
 
