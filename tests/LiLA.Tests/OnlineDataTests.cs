@@ -306,9 +306,9 @@ namespace LiLA.Tests
                 form.Show();
                 var thread = BusyOverlay.DisplayBusyOverlay(form);
                 Assert.True(thread.IsAlive);
-                for (int i = 0; i < 100 && !Application.OpenForms.Cast<Form>().ToArray().Any(f => f.GetType().Name == "BusyForm" && f.Visible); i++)
+                for (int i = 0; i < 100 && !OpenForms().Any(f => f.GetType().Name == "BusyForm" && f.Visible); i++)
                     Thread.Sleep(20);
-                Assert.Contains(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "BusyForm" && f.Visible);
+                Assert.Contains(OpenForms(), f => f.GetType().Name == "BusyForm" && f.Visible);
                 BusyOverlay.CloseBusyOverlay(thread);
                 Assert.False(thread.IsAlive);
                 // Closed at once, before its window had a chance to show.
@@ -316,6 +316,22 @@ namespace LiLA.Tests
                 BusyOverlay.CloseBusyOverlay(thread);
                 Assert.False(thread.IsAlive);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "BusyForm");
+            }
+        }
+
+        /// <summary>
+        /// The open windows; the overlay's thread may add its window while they are read.
+        /// </summary>
+        static Form[] OpenForms()
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().ToArray();
+            }
+            catch (InvalidOperationException)
+            {
+                Thread.Sleep(20);
+                return OpenForms();
             }
         }
 
