@@ -106,6 +106,10 @@ namespace LiLA
                 Settings.Add(sD);
             }
             
+            // From here on Instance is this object, so a text translated while the database loads
+            // (the backup's error box) reads the stored language without constructing another.
+            avdb = this;
+
             // The startup backup runs before the cleanup below. That way the copy still holds any
             // loans the cleanup is about to delete.
             if(BackupAtStartupInternal)

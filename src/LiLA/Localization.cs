@@ -21,8 +21,6 @@ namespace LiLA
             {
                 if (_Culture == null)
                 {
-                    // Set first, so a translation needed while the database loads finds a culture.
-                    _Culture = CultureInfo.InvariantCulture;
                     _Culture = CultureFor(AlterVerwalterDatabase.LanguageCode);
                 }
                 return _Culture;

@@ -211,6 +211,55 @@ namespace LiLA.Tests
             }
         }
 
+        /// <summary>
+        /// The database started as the program starts it, with the language not yet read and a
+        /// backup folder that is a file: the error box shows once in the stored language, and
+        /// Retry runs the backup again.
+        /// </summary>
+        [Fact]
+        public void BackupErrorWhileTheDatabaseLoadsShowsOnceInTheStoredLanguage()
+        {
+            var instance = typeof(AlterVerwalterDatabase).GetField("avdb", Private);
+            var culture = typeof(Localization).GetField("_Culture", Private);
+            var original = instance.GetValue(null);
+            var originalCulture = culture.GetValue(null);
+            var file = Path.Combine(AlterVerwalterDatabase.DataPath, "T14-no-folder");
+            File.WriteAllText(file, "");
+            var titles = new List<string>();
+            using (new SettingsSnapshot())
+            using (var answer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                try
+                {
+                    AlterVerwalterDatabase.LanguageCode = "de";
+                    AlterVerwalterDatabase.BackupAtStartup = true;
+                    AlterVerwalterDatabase.BackupDirectory = file;
+                    AVDB.Save(true, true, true, true);
+                    instance.SetValue(null, null);
+                    culture.SetValue(null, null);
+                    // Retry the first box, cancel every later one.
+                    answer.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None);
+                        if (box == null)
+                            return;
+                        titles.Add(box.Text);
+                        box.DialogResult = titles.Count == 1 ? DialogResult.Retry : DialogResult.Cancel;
+                    };
+                    answer.Start();
+                    Assert.Same(AlterVerwalterDatabase.Instance, instance.GetValue(null));
+                }
+                finally
+                {
+                    instance.SetValue(null, original);
+                    culture.SetValue(null, originalCulture);
+                    File.Delete(file);
+                }
+            }
+            var german = Properties.Resources.ResourceManager.GetString("MSG_ERROR_ON_SAVING", new System.Globalization.CultureInfo("de"));
+            Assert.Equal(new[] { german, german }, titles);
+        }
+
         [Fact]
         public void VersionNoticeShowsACheckEndingOnAPoolThreadAndOneAlreadyEnded()
         {
