@@ -265,7 +265,8 @@ namespace LiLA {
                 using (var aboutDlg = new AboutDialog()) {
                     aboutDlg.ShowDialog();
                 }
-                ((Form)dlg).Invoke(new Action(Close));
+                // Enabled again first: Mono does not close a disabled form.
+                ((Form)dlg).Invoke(new Action(() => { Enabled = true; Close(); }));
             }
         }
 

@@ -102,7 +102,8 @@ namespace LiLA {
 				using (var dialog = new AboutDialog()) {
 					dialog.ShowDialog();
 				}
-				form.Invoke(new Action(Close));
+				// Enabled again first: Mono does not close a disabled form.
+				form.Invoke(new Action(() => { Enabled = true; Close(); }));
 			}
 		}
 

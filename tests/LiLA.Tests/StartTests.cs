@@ -161,6 +161,65 @@ namespace LiLA.Tests
             }
         }
 
+        /// <summary>
+        /// The print dialog from the data view and the modal import dialog from the settings each
+        /// close once the About dialog is answered. A dialog still open after five seconds is
+        /// closed by force, so that a failure ends the modal loops.
+        /// </summary>
+        [Fact]
+        public void LockedDialogsCloseAfterTheAboutDialog()
+        {
+            int about = 0;
+            bool stuck = false, importShown = false;
+            var guard = new System.Windows.Forms.Timer { Interval = 5000 };
+            guard.Tick += (s, e) =>
+            {
+                guard.Stop();
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f is PrintExportDialog || f is ImportDialog).ToList())
+                {
+                    stuck = true;
+                    form.Enabled = true;
+                    form.Close();
+                }
+            };
+            var printDialogs = (System.Collections.IList)typeof(Program).GetField("_ListPrintDialog", Private).GetValue(null);
+            WithMain(main =>
+            {
+                // The locked dialogs show the About dialog on a pool thread: it is closed there.
+                Ui.WhenShown<AboutDialog>(a => { about++; a.BeginInvoke(new MethodInvoker(a.Close)); });
+                guard.Start();
+                Click(main, "buttonData");
+                var dataView = Open<DatenView>().Single();
+                Click(dataView, "buttonPrint");
+                Click(dataView, "buttonPrintAll");
+                while (guard.Enabled && (about == 0 || printDialogs.Count > 0))
+                {
+                    Thread.Sleep(20);
+                    Ui.Pump();
+                }
+                guard.Stop();
+                Assert.False(stuck);
+                Assert.Equal(1, about);
+                Assert.Empty(printDialogs);
+                Assert.Empty(Open<PrintExportDialog>());
+
+                Ui.WhenShown<Settings>(settings =>
+                {
+                    Ui.WhenShown<AboutDialog>(a => { importShown = Open<ImportDialog>().Count == 1; about++; a.BeginInvoke(new MethodInvoker(a.Close)); });
+                    guard.Start();
+                    Click(settings, "buttonImport");
+                    guard.Stop();
+                    settings.Close();
+                });
+                Click(main, "buttonSettings");
+                Assert.False(stuck);
+                Assert.Equal(2, about);
+                Assert.True(importShown);
+                Assert.Empty(Open<ImportDialog>());
+            });
+            guard.Dispose();
+        }
+
         [Fact]
         public void OnlyTheLastOpenWindowOfAKindStoresItsPlace()
         {
