@@ -311,6 +311,10 @@ namespace LiLA.Tests
                 finally
                 {
                     instance.SetValue(null, original);
+                    // The second database's handlers come off the shared tables, so later saves count toward one interval backup only.
+                    foreach (var table in new[] { AVDB.Books, AVDB.Readers, AVDB.BookRents })
+                        foreach (var field in typeof(MultipleData).GetFields(Private).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                            field.SetValue(table, Delegate.Combine(((Delegate)field.GetValue(table))?.GetInvocationList().Where(h => !(h.Target is AlterVerwalterDatabase) || h.Target == original).ToArray() ?? new Delegate[0]));
                     culture.SetValue(null, originalCulture);
                     File.Delete(file);
                 }
