@@ -48,16 +48,7 @@ namespace LiLA.Tests
         /// <summary>
         /// Pumps messages until the condition holds, so the filter timers get to run.
         /// </summary>
-        private static void WaitFor(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(5);
-            while (!condition() && DateTime.Now < end)
-            {
-                Thread.Sleep(20);
-                Ui.Pump();
-            }
-            Assert.True(condition());
-        }
+        private static void WaitFor(Func<bool> condition) => Ui.WaitFor(condition, 5);
 
         /// <summary>
         /// One column's texts of the rows of a virtual list, as the list retrieves them.

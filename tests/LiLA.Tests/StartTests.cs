@@ -422,16 +422,7 @@ namespace LiLA.Tests
             Ui.Pump();
         }
 
-        static void WaitFor(Func<bool> condition)
-        {
-            var until = DateTime.Now.AddSeconds(30);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < until, "timed out");
-                Ui.Pump();
-                Thread.Sleep(20);
-            }
-        }
+        static void WaitFor(Func<bool> condition) => Ui.WaitFor(condition, 30);
 
         /// <summary>
         /// Keeps the settings records and puts them back, in memory and in the settings file.

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Xunit;
 
 // The database is one instance per process and the windows share it: one test at a time.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -64,6 +65,20 @@ namespace LiLA.Tests
                 seen?.Invoke(message + "\n" + box.Text);
                 box.DialogResult = result;
             }, "MessageBoxForm");
+        }
+
+        /// <summary>
+        /// Pumps messages until the condition holds; fails once the given seconds have passed.
+        /// </summary>
+        internal static void WaitFor(Func<bool> condition, int seconds)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                System.Threading.Thread.Sleep(20);
+                Pump();
+            }
         }
 
         internal static void Pump()
