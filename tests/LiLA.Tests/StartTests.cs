@@ -291,6 +291,8 @@ namespace LiLA.Tests
                 try
                 {
                     AlterVerwalterDatabase.LanguageCode = "de";
+                    // Off, so no save of the running database starts an interval backup into the file.
+                    AlterVerwalterDatabase.BackupAtIntervals = false;
                     AlterVerwalterDatabase.BackupAtStartup = true;
                     AlterVerwalterDatabase.BackupDirectory = file;
                     AVDB.Save(true, true, true, true);
