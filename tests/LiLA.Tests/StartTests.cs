@@ -251,6 +251,8 @@ namespace LiLA.Tests
                 var old = new[] { "2001-01-01_00-00-00", "2002-01-01_00-00-00", "2003-01-01_00-00-00", "2004-01-01_00-00-00" };
                 foreach (var name in old)
                     Directory.CreateDirectory(Path.Combine(dir, name));
+                // Off, so no save starts an interval backup that adds a folder of its own.
+                AlterVerwalterDatabase.BackupAtIntervals = false;
                 AlterVerwalterDatabase.BackupDirectory = dir;
                 AlterVerwalterDatabase.NumBackupsToKeep = 3;
                 AVDB.AddBook("T9-K-B1", "Titel", "Autor", "", "", true);
