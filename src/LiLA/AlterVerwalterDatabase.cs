@@ -580,7 +580,7 @@ namespace LiLA
         {
             var sd = GetSettings(callingType);
             if (sd != null)
-                return bool.Parse(sd[STR_ReOpen] ?? bool.FalseString);
+                return bool.Parse(sd[STR_ReOpen].Length > 0 ? sd[STR_ReOpen] : bool.FalseString);
             return false;
         }
         static void SetReopenOnStartup(string callingType, bool reopen)

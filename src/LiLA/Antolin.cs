@@ -40,6 +40,8 @@ namespace LiLA
         private static void _doIt(object notUsed)
         {
             DoIt();
+            // A failed download leaves file null, so a later call tries again.
+            downloading = false;
         }
 
         const string STR_AntolinExt = ".antolin";

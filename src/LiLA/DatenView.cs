@@ -528,7 +528,8 @@ namespace LiLA
 				((ColumnHeader)item).Width = -2;
 			}
 			listViewBooks.EndUpdate();
-			// If column 0 was the last one clicked, this call flips the direction on every reload.
+			// Every reload starts sorted ascending by column 0, as if no column had been clicked.
+			mnLastClickedColumnBook = -1;
 			sortBooks(0);
 			// Resets the extend and return buttons, since the list was just rebuilt.
 			listViewBooks_SelectedIndexChanged(null, null);

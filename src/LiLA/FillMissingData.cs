@@ -30,6 +30,12 @@ namespace LiLA
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
+            // A book cannot have an empty number, so it is asked for as in the data view.
+            if (textBoxNr.Text.Trim().Length == 0)
+            {
+                _ = TranslationMessageBox.Show("MSG_ENTER_BOOK_ID", "MSG_TITLE_NO_BOOK_ID");
+                return;
+            }
             EditedBook = AlterVerwalterDatabase.MakeBook(textBoxNr.Text, textBoxTitle.Text, textBoxAuthor.Text, textBoxKeywords.Text, Program.MultilineTextboxToString(textBoxInfo.Text));
             DialogResult = DialogResult.OK;
         }

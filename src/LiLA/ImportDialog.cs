@@ -420,7 +420,7 @@ namespace LiLA {
                     // next pass.
                     BusyOverlay.CloseBusyOverlay(busyThread);
                     busyThread = null;
-                    var editBookForm = new FillMissingData(newBook, newIdIsMissing, newIdExistsAlready, autoId);
+                    using (var editBookForm = new FillMissingData(newBook, newIdIsMissing, newIdExistsAlready, autoId))
                     switch (editBookForm.ShowDialog()) {
                     case DialogResult.OK:
                         newBook = editBookForm.EditedBook;

@@ -46,9 +46,9 @@ namespace LiLA
                     if (xml.GetElementsByTagName("response")[0].Attributes.GetNamedItem("stat").Value == "ok")
                     {
                         string autor = xml.GetElementsByTagName("author")[0].InnerText;
-                        // Info starts with "ISBN " plus the query and is never empty, so each type
-                        // 16 fact is joined with "; ", e.g. "ISBN 123; A; B".
-                        string titel = string.Empty, info = "ISBN " + query;
+                        // Info starts with "ISBN " plus the ISBN found in the query and is never
+                        // empty, so each type 16 fact is joined with "; ", e.g. "ISBN 123; A; B".
+                        string titel = string.Empty, info = "ISBN " + isbn;
                         foreach (XmlElement node in xml.GetElementsByTagName("field"))
                         {
                             switch (node.Attributes.GetNamedItem("type").Value)
@@ -72,7 +72,7 @@ namespace LiLA
                             Autor = autor,
                             Titel = titel,
                             Info = info,
-                            Isbn = query,
+                            Isbn = isbn,
                             Service = "LibraryThing"
                         };
                         ret.Add(entry);

@@ -192,9 +192,9 @@ namespace LiLA
 					// Valid false.
 					if (deep.Count > 1)
 					{
-						MultipleBooksFound mb = new MultipleBooksFound(deep, services.Count() > 1);
-						if (mb.ShowDialog(parent) != DialogResult.Cancel)
-							single = mb.SelectedItem;
+						using (MultipleBooksFound mb = new MultipleBooksFound(deep, services.Count() > 1))
+							if (mb.ShowDialog(parent) != DialogResult.Cancel)
+								single = mb.SelectedItem;
 					}
 					else
 						single = deep[0];

@@ -36,10 +36,11 @@ namespace LiLA
             var req = (HttpWebRequest)WebRequest.Create("https://openlibrary.org/search.json?fields=title,author_name,publish_year,publisher,number_of_pages_median,subtitle,cover_i,isbn&q=" + Uri.EscapeDataString(query));
             req.UserAgent = STR_UserAgent;
 
-            var response = (HttpWebResponse)req.GetResponse();
             var ser = new DataContractJsonSerializer(typeof(OpenLibrary_Root));
 
-            var result = ser.ReadObject(response.GetResponseStream()) as OpenLibrary_Root;
+            OpenLibrary_Root result;
+            using(var response = (HttpWebResponse)req.GetResponse())
+               result = ser.ReadObject(response.GetResponseStream()) as OpenLibrary_Root;
 
             var isbn = OnlineData.IsbnExtraction(query);
 
@@ -197,9 +198,9 @@ namespace LiLA
                   Directory.CreateDirectory(cachepath);
 
                // The cast to Entry holds because GetEntries only adds entries built by
-               // GenerateEntry. Only the first entry's thumbnail is downloaded.
+               // GenerateEntry. Only the first entry with a thumbnail is downloaded.
                foreach(Entry en in GetEntries(isbn))
-                  if(en.ThumbnailUrl != null)
+                  if(en.ThumbnailUrl.Length > 0)
                      {
                      using(var wclient = new WebClient())
                         {

@@ -202,9 +202,11 @@ namespace LiLA {
 				var item = view.Items[i];
 				if (!_SelectionOnly || item.Selected) {
 					htmlTable.Append("<tr>");
+					// As in the header, the first chosen column has no left border.
+					var cell = 0;
 					for (var j = 0; j < item.SubItems.Count; j++) {
 						if (listBoxColumns.GetSelected(j)) {
-							var cssClass = j > 0 ? "<td>" : "<td class=\"noleftborder\">";
+							var cssClass = cell++ > 0 ? "<td>" : "<td class=\"noleftborder\">";
 							htmlTable.Append(string.Format(CultureInfo.InvariantCulture, "{0}{1}</td>", cssClass, toHtml(item.SubItems[j].Text)));
 						}
 					}
@@ -391,6 +393,8 @@ namespace LiLA {
 
 			//... so let's recreate the bitmap at the correct size
 			var bitmappedImg = new Bitmap(img, bitmap.ToSize());
+			graphics.Dispose();
+			img.Dispose();
 			var graphicsBitmap = Graphics.FromImage(bitmappedImg);
 
 			//set the background color
@@ -400,7 +404,9 @@ namespace LiLA {
 			graphicsBitmap.TextRenderingHint = TextRenderingHint.SingleBitPerPixel;
 
 			//now we can do the actual drawing
-			graphicsBitmap.DrawString(data, font, new SolidBrush(Color.Black), 0, 0);
+			using (var black = new SolidBrush(Color.Black)) {
+				graphicsBitmap.DrawString(data, font, black, 0, 0);
+			}
 
 			//finish up our graphics drawing, dispose and return the bitmap to the calling procedure to use
 			graphicsBitmap.Flush();
@@ -510,6 +516,7 @@ namespace LiLA {
 						if (fTextHeight > 1) {
 							imgExtended = new Bitmap(width, imgBarCode.Size.Height + (int)fTextHeight);
 
+							g.Dispose();
 							g = Graphics.FromImage(imgExtended);
 							g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
 							g.Clear(Color.White);
@@ -540,9 +547,11 @@ namespace LiLA {
 								var r = new RectangleF(0, fDeltaTop, width, fHeight);
 								g.DrawString(barCode, font, brush, r, sf);
 							}
+							imgBarCode.Dispose();
 						} else {
 							imgExtended = imgBarCode;
 						}
+						g.Dispose();
 
 						currentFile = barCode + ".gif";
 						var path = Path.Combine(directory, currentFile);
@@ -553,6 +562,8 @@ namespace LiLA {
 							// Stops building labels after the first failed save; the HTML keeps
 							// the labels written so far.
 							break;
+						} finally {
+							imgExtended.Dispose();
 						}
 
 						htmlTable.Append(string.Format(CultureInfo.InvariantCulture, "<span class=\"bc\"><img src=\"file://{0}\" /></span>", path));
@@ -566,6 +577,9 @@ namespace LiLA {
 				htmlTable.Replace("#WIDTH#", maximumBarcodeWidth.ToString(CultureInfo.CurrentCulture));
 
 				pfc.Dispose();
+				font.Dispose();
+				brush.Dispose();
+				sf.Dispose();
 			}
 			return htmlTable.ToString();
 		}

@@ -158,19 +158,27 @@ namespace LiLA.Tests
                 "T6-B3\tAutor B3\tTitel B3\tTiere\tInfo B3\n", Encoding.UTF8);
             try
             {
-                string shown = null;
+                string shown = null, noNumber = null;
                 using (var dialog = LoadAndMap(path, 1, 2, 3, new[] { 4 }, 5))
                 {
                     Import(dialog,
-                        Fill(f =>
+                        next => Ui.WhenShown<FillMissingData>(f =>
                         {
                             shown = string.Join("|", Get<Label>(f, "labelInfo").Text, Get<TextBox>(f, "textBoxNr").Text, Get<TextBox>(f, "textBoxAuthor").Text);
+                            // An emptied number is asked for again instead of being saved.
+                            Get<TextBox>(f, "textBoxNr").Text = " ";
+                            var box = Ui.AnswerMessageBox(DialogResult.OK, t => noNumber = t);
+                            noNumber = Record.Exception(() => Click(f, "buttonSave"))?.Message ?? noNumber;
+                            box.Stop();
+                            next();
+                            Get<TextBox>(f, "textBoxNr").Text = "T6-B1";
                             Get<TextBox>(f, "textBoxTitle").Text = " Nachgetragen ";
                             Click(f, "buttonSave");
                         }),
                         Fill(f => Click(f, "buttonSkip")));
                 }
                 Assert.Equal(Localization.Translation("LL_MISSING_DATA_INFO_TITLE") + "|T6-B1|Autor B1", shown);
+                Assert.Equal(Localization.Translation("MSG_ENTER_BOOK_ID") + "\n" + Localization.Translation("MSG_TITLE_NO_BOOK_ID"), noNumber);
                 Assert.Equal("T6-B1|Autor B1|Nachgetragen|Tiere|Info B1", Book("T6-B1"));
                 Assert.Null(Book("T6-B2"));
                 Assert.Equal("T6-B3|Autor B3|Titel B3|Tiere|Info B3", Book("T6-B3"));

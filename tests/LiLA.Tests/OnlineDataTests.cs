@@ -167,6 +167,8 @@ namespace LiLA.Tests
 
             AssertCover(service.Cover(Isbn));
             Assert.True(File.Exists(Path.Combine(AlterVerwalterDatabase.DataPath, "openlibrarycache", "o" + Isbn + ".jpg")));
+            // A search without documents gives no cover.
+            Answer("/openlibrary.org/search.json", "{\"numFound\":0,\"docs\":[]}");
             Assert.Null(service.Cover("3000000000"));
         }
 
@@ -187,6 +189,11 @@ namespace LiLA.Tests
             Assert.Equal("Emil und die Detektive", entry.Titel);
             Assert.Equal($"ISBN {Isbn}; Berlin", entry.Info);
             Assert.Equal("LibraryThing", entry.Service);
+            // The ISBN found in the query is the one asked for and kept, not the query.
+            entry = Assert.Single(service.GetEntries("ISBN 978-3-16-148410-0"));
+            Assert.Contains("isbn=" + Isbn, Requested()[0]);
+            Assert.Equal(Isbn, entry.Isbn);
+            Assert.Equal($"ISBN {Isbn}; Berlin", entry.Info);
             // A title is not searched, and a failed answer gives nothing.
             Assert.Empty(service.GetEntries("Emil"));
             Answer("/www.librarything.com/services/rest/1.1/", "<response stat=\"fail\"/>");

@@ -91,6 +91,10 @@ namespace LiLA.Tests
                     Assert.Single(Open<ReportView>());
                 });
                 Assert.False(ALVIMEX.Licensing.Licensed);
+
+                // A window whose place is stored but whose reopen flag is not yet is not reopened.
+                AVDB.Settings["RenewBook"].DeleteField("ReOpen");
+                Assert.False(AlterVerwalterDatabase.ReopenProlongBookOnStartup);
             }
             ALVIMEX.Licensing.IgnoreLicense = ignoreLicense;
         }
