@@ -191,7 +191,8 @@ namespace XmlDatabase
 
 		public void Clear()
 		{
-			_Data.Clear();
+			lock (_Data)
+				_Data.Clear();
 		}
 
 		internal int Count { get { return _Data.Count; } }
@@ -242,8 +243,8 @@ namespace XmlDatabase
 		}
 
 		/// <summary>
-		/// Every pair must hold (logical and). pairs must not be null, but null entries in it and
-		/// null records are skipped, so an array of only nulls selects every record. A missing
+		/// Every pair must hold (logical and). A null pairs array, null entries in it and null
+		/// records are skipped, so null or an array of only nulls selects every record. A missing
 		/// field reads as the empty string, so NotEqual "x" also matches records without that
 		/// field. The comparison is ordinal text order, so with Smaller, "10" counts as smaller
 		/// than "9".
@@ -260,7 +261,7 @@ namespace XmlDatabase
 						continue;
 					bool select = true;
 					// go through all possible conditions
-					foreach (var fieldValuePair in pairs)
+					foreach (var fieldValuePair in pairs ?? new FieldValuePair[0])
 					{
 						if (fieldValuePair == null)
 							continue;
@@ -450,7 +451,9 @@ namespace XmlDatabase
 					SingleData sd = null;
 
 					XmlReader reader = null;
-					// now we're supposed to load the data
+					// now we're supposed to load the data; the dropped records no longer report changes
+					foreach (var old in _Data.Values)
+						old.DataChanged -= callDelegateChanged;
 					_Data.Clear();
 					try
 					{
@@ -502,8 +505,8 @@ namespace XmlDatabase
 										}
 										reader.MoveToElement(); // Moves the reader back to the element node.
 										// A self-closing item produces no EndElement, so it has to
-										// be added here.
-										if (reader.IsEmptyElement) // is current element empty (attributes doesn't belong to tag <abc/>)
+										// be added here, unless it had no id.
+										if (reader.IsEmptyElement && sd != null) // is current element empty (attributes doesn't belong to tag <abc/>)
 										{
 											// A repeated id throws in Add, and the load stops at
 											// that point.

@@ -32,6 +32,9 @@ namespace LiLA.Tests
             Assert.Equal(new[] { "3" }, Ids(t.Select(Pair(FieldValuePairComparisonMethod.Greater))));
             Assert.Equal(new[] { "2", "3" }, Ids(t.Select(Pair(FieldValuePairComparisonMethod.NotEqual), new FieldValuePair("Feld", "") { Comparison = FieldValuePairComparisonMethod.Greater })));
             Assert.Equal(4, t.Select((FieldValuePair)null).Count());
+            // A null pairs array imposes no condition either.
+            Assert.Equal(4, MultipleData.Select(null, t.Values).Count());
+            Assert.NotNull(MultipleData.SelectFirst((FieldValuePair[])null, t.Values));
 
             Assert.Equal("2", t.SelectFirst(new FieldValuePair("Feld", "B")).Id);
             Assert.Null(t.SelectFirst(new FieldValuePair("Feld", "x")));
@@ -60,6 +63,11 @@ namespace LiLA.Tests
                 Assert.Equal("Zeile 1\nZeile 2", back["b1"]["Info"]);
                 Assert.True(back.IsLongField("info"));
                 Assert.True(back.IsDefaultField("info"));
+
+                // An item without an id is skipped; the items after it still load.
+                File.WriteAllText(Path.Combine(dir, "NoId.xml"), "<LiLA><item titel=\"Ohne\" /><item id=\"b2\" titel=\"Krabat\" /></LiLA>");
+                back.Load("NoId", false);
+                Assert.Equal("Krabat", Assert.Single(back.Values)["Titel"]);
             }
             finally
             {
