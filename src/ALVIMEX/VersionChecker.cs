@@ -6,6 +6,7 @@ namespace ALVIMEX
     {
         private readonly string _CurrentVersion;
         private readonly string _UrlToCheck;
+        private readonly object _Lock = new object();
         public VersionChecker(string urlToCheck): this(null, urlToCheck){}
 
         ///<param name="currentVersion">Versione da comparare. Se null, verrà usata la versione dell'assembly in esecuzione</param>
@@ -32,11 +33,15 @@ namespace ALVIMEX
         public VersionCheckerResult Check()
         {
             // A check already Running is not restarted, but the event still fires and Running is
-            // returned.
-            if (Result != VersionCheckerResult.Running)
+            // returned. The lock lets only one of two concurrent calls start the check.
+            bool start;
+            lock (_Lock)
             {
-                Result = VersionCheckerResult.Running;
-
+                start = Result != VersionCheckerResult.Running;
+                if (start) Result = VersionCheckerResult.Running;
+            }
+            if (start)
+            {
                 try
                 {
                     using (System.Net.WebClient wc = new System.Net.WebClient())
