@@ -120,20 +120,20 @@ namespace LiLA
             // This removes loans whose reader or book no longer exists. A loan with a missing
             // reader is listed under its reader id only, because of the else. Deleting by reader
             // id still removes that loan, along with every other loan of the same id.
-            var bookRentRemoveList = new HashSet<string>();
+            var bookRemoveList = new HashSet<string>();
             var readerRemoveList = new HashSet<string>();
-            foreach(var brs1 in BookRents.Values)
+            foreach(var rent in BookRents.Values)
             {
-                if(Readers[brs1["Lesernummer"]] == null)
+                if(Readers[rent["Lesernummer"]] == null)
                 {
-                    readerRemoveList.Add(brs1["Lesernummer"]);
+                    readerRemoveList.Add(rent["Lesernummer"]);
                 }
-                else if(Books[brs1["Buchnummer"]] == null)
+                else if(Books[rent["Buchnummer"]] == null)
                 {
-                    bookRentRemoveList.Add(brs1["Buchnummer"]);
+                    bookRemoveList.Add(rent["Buchnummer"]);
                 }
             }
-            DeleteManyBooks(bookRentRemoveList);
+            DeleteManyBooks(bookRemoveList);
             DeleteManyReaders(readerRemoveList);
 
             // This stays false during construction. The saves made by the cleanup above therefore
@@ -1036,8 +1036,8 @@ namespace LiLA
         internal SingleData GetRenterOf(string bookId)
         {
             var search_book = new FieldValuePair("Buchnummer", bookId);
-            var having_returned = new FieldValuePair("Rueckgabe", string.Empty);
-            var actual_rent = BookRents.SelectFirst(search_book, having_returned);
+            var not_returned = new FieldValuePair("Rueckgabe", string.Empty);
+            var actual_rent = BookRents.SelectFirst(search_book, not_returned);
 
             if (actual_rent != null)
             {
@@ -1047,15 +1047,15 @@ namespace LiLA
         }
         internal IEnumerable<SingleData> GetCurrentBookRentsOf(string readerId)
         {
-            var search_book = new FieldValuePair("Lesernummer", readerId);
-            var having_returned = new FieldValuePair("Rueckgabe", string.Empty);
-            return BookRents.Select(search_book, having_returned);
+            var search_reader = new FieldValuePair("Lesernummer", readerId);
+            var not_returned = new FieldValuePair("Rueckgabe", string.Empty);
+            return BookRents.Select(search_reader, not_returned);
         }
 
         internal IEnumerable<SingleData> GetAllRentsOfReader(string readerId)
         {
-            var search_book = new FieldValuePair("Lesernummer", readerId);
-            return BookRents.Select(search_book);
+            var search_reader = new FieldValuePair("Lesernummer", readerId);
+            return BookRents.Select(search_reader);
         }
         internal IEnumerable<SingleData> GetAllRentsOfBook(string bookId)
         {
@@ -1483,10 +1483,10 @@ namespace LiLA
                     var t = ts.Trim().ToLowerInvariant();
 
                     bool found = false;
-                    var enumerable = new HashSet<string>(sd.Fields);
+                    var fields = new HashSet<string>(sd.Fields);
                     if (addId)
-                        enumerable.Add("ID");
-                    foreach (var fld in enumerable)
+                        fields.Add("ID");
+                    foreach (var fld in fields)
                     {
                         found = sd[fld].ToLowerInvariant().Contains(t);
                         if (found)

@@ -37,7 +37,7 @@ namespace LiLA
                         AccessKey = AWSAccessKeyId,
                         SecretKey = AWSSecretKey
                     }, AmazonProductAdvertising.AmazonEndpoint.DE, AWSAssociateTag);
-                    var sr = wrapper.Search(query, AmazonProductAdvertising.Model.AmazonSearchIndex.Books, AmazonProductAdvertising.Model.AmazonResponseGroup.Large);
+                    wrapper.Search(query, AmazonProductAdvertising.Model.AmazonSearchIndex.Books, AmazonProductAdvertising.Model.AmazonResponseGroup.Large);
                 }
             }
             catch

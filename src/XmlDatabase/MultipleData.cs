@@ -520,9 +520,7 @@ namespace XmlDatabase
 
 									if (sd != null)
 									{
-										var tmp = reader.Name.ToLowerInvariant();
-
-										if (tmp == "item")
+										if (reader.Name.ToLowerInvariant() == "item")
 										{
 											Add(sd);
 											sd = null;

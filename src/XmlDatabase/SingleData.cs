@@ -102,15 +102,15 @@ namespace XmlDatabase
 			{
 				var ret = new StringBuilder(Id);
 				ret.Append(" {");
-				var first = false;
+				var notFirst = false;
 				foreach (var f in _Data.Keys)
 				{
-					if (first)
+					if (notFirst)
 						ret.Append(", ");
 					ret.Append(f);
 					ret.Append("=");
 					ret.Append(_Data[f]);
-					first = true;
+					notFirst = true;
 				}
 				ret.Append("}");
 				return ret.ToString();
