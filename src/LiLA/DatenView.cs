@@ -523,9 +523,9 @@ namespace LiLA
 					listViewBooks.Items.Add(item);
 				}
 			}
-			foreach (object item in listViewBooks.Columns)
+			foreach (ColumnHeader column in listViewBooks.Columns)
 			{
-				((ColumnHeader)item).Width = -2;
+				column.Width = -2;
 			}
 			listViewBooks.EndUpdate();
 			// Every reload starts sorted ascending by column 0, as if no column had been clicked.
@@ -832,9 +832,9 @@ namespace LiLA
 		/// Remembers the id, then refreshes. Changing the radio button refreshes through
 		/// radioButtonReader_CheckedChanged.
 		/// </summary>
-		internal void selectBook(string p)
+		internal void selectBook(string id)
 		{
-			_LastEditedId = p;
+			_LastEditedId = id;
 			if (radioButtonBooks.Checked)
 			{
 				updateView();
@@ -845,9 +845,9 @@ namespace LiLA
 			}
 		}
 
-		internal void selectReader(string p)
+		internal void selectReader(string id)
 		{
-			_LastEditedId = p;
+			_LastEditedId = id;
 			if (radioButtonReader.Checked)
 			{
 				updateView();

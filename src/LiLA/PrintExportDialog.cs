@@ -29,7 +29,7 @@ namespace LiLA {
 		/// <summary>
 		/// Index of the "#" column, or -1 when the list has none.
 		/// </summary>
-		private readonly int _IdPresent = -1;
+		private readonly int _IdColumnIndex = -1;
 
 		public PrintExportDialog(string callingType, ListView view, string title, bool selectionOnly) {
 			InitializeComponent();
@@ -58,11 +58,11 @@ namespace LiLA {
 				// The "#" column holds the id that barcodes encode; without it the barcode option
 				// is disabled.
 				if (column.Text == "#") {
-					_IdPresent = iItem;
+					_IdColumnIndex = iItem;
 				}
 			}
 
-			if (_IdPresent < 0) {
+			if (_IdColumnIndex < 0) {
 				radioButtonBarcodes.Enabled = false;
 			}
 
@@ -176,19 +176,19 @@ namespace LiLA {
 			htmlTable.Append(string.Format(CultureInfo.InvariantCulture, "h1 {{ font-size:{0}% }}", fontSize + 20));
 			htmlTable.Append("</style>");
 
-			String hmlSetttings = "";
+			String tableAttributes = "";
 
 			if (_border) {
 				// Padding grows with text size using integer division: 100 gives 100/10-6 = 4, 150
 				// gives 9, and anything below 60 clamps to 0.
-				var iWidth = (fontSize / 10) - 6;
-				if (iWidth < 0) {
-					iWidth = 0;
+				var cellPadding = (fontSize / 10) - 6;
+				if (cellPadding < 0) {
+					cellPadding = 0;
 				}
-				hmlSetttings = String.Format(CultureInfo.InvariantCulture, " cellpadding={0}", iWidth);
+				tableAttributes = String.Format(CultureInfo.InvariantCulture, " cellpadding={0}", cellPadding);
 			}
 
-			htmlTable.Append(string.Format(CultureInfo.InvariantCulture, "<title>{0}</title></head><body><h1>{0}</h1><table width=100%{1}><tr>", title, hmlSetttings));
+			htmlTable.Append(string.Format(CultureInfo.InvariantCulture, "<title>{0}</title></head><body><h1>{0}</h1><table width=100%{1}><tr>", title, tableAttributes));
 			var i = 0;
 			foreach (string columnText in listBoxColumns.SelectedItems) {
 				// Header cells never get a top border, and the first one also has no left border.
@@ -250,12 +250,12 @@ namespace LiLA {
 		}
 
 		private void buttonIncreaseFontSize_Click(object sender, EventArgs e) {
-			fontSize = fontSize += 10;
+			fontSize += 10;
 			UpdateContents();
 		}
 
 		private void buttonDecreaseFontSize_Click(object sender, EventArgs e) {
-			fontSize = fontSize -= 10;
+			fontSize -= 10;
 			// Steps go 40, 30, then straight to 10; from 10 the step gives 0, which is reset to
 			// 10, so 10 is the floor.
 			if (fontSize < 30) {
@@ -364,12 +364,12 @@ namespace LiLA {
 				_Pfc = new PrivateFontCollection();
 
 				using (var fontStream = this.GetType().Assembly.GetManifestResourceStream("LiLA.fre3of9x.ttf")) {
-					var fontData = (int)fontStream.Length;
-					var fontPtr = Marshal.AllocCoTaskMem(fontData);
-					var fontArray = new byte[fontData];
-					fontStream.Read(fontArray, 0, fontData);
-					Marshal.Copy(fontArray, 0, fontPtr, fontData);
-					_Pfc.AddMemoryFont(fontPtr, fontData);
+					var fontLength = (int)fontStream.Length;
+					var fontPtr = Marshal.AllocCoTaskMem(fontLength);
+					var fontArray = new byte[fontLength];
+					fontStream.Read(fontArray, 0, fontLength);
+					Marshal.Copy(fontArray, 0, fontPtr, fontLength);
+					_Pfc.AddMemoryFont(fontPtr, fontLength);
 					Marshal.FreeCoTaskMem(fontPtr);
 				}
 			}
@@ -387,12 +387,12 @@ namespace LiLA {
 			var graphics = Graphics.FromImage(img);
 
 			//this is how big our finished bitmap will be in size...
-			var bitmap = graphics.MeasureString(data, font);
+			var bitmapSize = graphics.MeasureString(data, font);
 			// Trims an eighth of the point size off the height, e.g. 7.5 for a 60 pt font.
-			bitmap.Height -= font.SizeInPoints / 8;
+			bitmapSize.Height -= font.SizeInPoints / 8;
 
 			//... so let's recreate the bitmap at the correct size
-			var bitmappedImg = new Bitmap(img, bitmap.ToSize());
+			var bitmappedImg = new Bitmap(img, bitmapSize.ToSize());
 			graphics.Dispose();
 			img.Dispose();
 			var graphicsBitmap = Graphics.FromImage(bitmappedImg);
@@ -445,7 +445,7 @@ namespace LiLA {
 			// we might take a minute or more for a long list
 			using (new WaitCursor()) {
 				// At 100% the barcode font is 60 and the text font 16; at 150% they are 90 and 24.
-				var pfc = CreateBarcodeFont(60 * fontSize / 100);
+				var barcodeFont = CreateBarcodeFont(60 * fontSize / 100);
 				var font = new Font(System.Drawing.FontFamily.GenericSerif, 16 * fontSize / 100);
 				var brush = new SolidBrush(Color.Black);
 				var sf = new StringFormat() { Alignment = StringAlignment.Center };
@@ -478,21 +478,21 @@ namespace LiLA {
 					var item = view.Items[i];
 					if (!_SelectionOnly || item.Selected) {
 
-						var barCode = removeTags(item.SubItems[_IdPresent].Text);
-						var imgBarCode = CreateBarcode(barCode, pfc);
+						var barCode = removeTags(item.SubItems[_IdColumnIndex].Text);
+						var imgBarCode = CreateBarcode(barCode, barcodeFont);
 
 						var g = Graphics.FromImage(imgBarCode);
 						g.TextRenderingHint = TextRenderingHint.ClearTypeGridFit;
 
 						float fTextHeight = 0;
-						float maxisum = 0;
+						float maxTextWidth = 0;
 						for (var j = 0; j < item.SubItems.Count; j++) {
 							if (listBoxColumns.GetSelected(j)) {
 								var size = g.MeasureString(removeTags(item.SubItems[j].Text), font);
 								// The id column is also counted here, so the height leaves room
 								// for the id drawn under the barcode.
 								fTextHeight += size.Height;
-								maxisum = Math.Max(size.Width, maxisum);
+								maxTextWidth = Math.Max(size.Width, maxTextWidth);
 							}
 						}
 
@@ -504,7 +504,7 @@ namespace LiLA {
 						} else if (this.radioButtonPrintWidthText.Checked) {
 							// The label is at least as wide as the barcode; +1 covers the
 							// truncated fraction of the text width.
-							width = Math.Max(imgBarCode.Size.Width, (int)maxisum + 1);
+							width = Math.Max(imgBarCode.Size.Width, (int)maxTextWidth + 1);
 						} else { // default
 							width = imgBarCode.Size.Width;
 						}
@@ -524,7 +524,7 @@ namespace LiLA {
 							var fDeltaTop = 0f;
 							for (var j = 0; j < item.SubItems.Count; j++) {
 								// The id is drawn below the barcode, not above it.
-								if (this._IdPresent != j) {
+								if (this._IdColumnIndex != j) {
 									if (listBoxColumns.GetSelected(j)) {
 										var sText = removeTags(item.SubItems[j].Text);
 										var size = g.MeasureString(sText, font);
@@ -541,7 +541,7 @@ namespace LiLA {
 							g.DrawImageUnscaled(imgBarCode, (width - imgBarCode.Size.Width) / 2, (int)fDeltaTop);
 							fDeltaTop += imgBarCode.Size.Height;
 
-							if (listBoxColumns.GetSelected(this._IdPresent)) {
+							if (listBoxColumns.GetSelected(this._IdColumnIndex)) {
 								var size = g.MeasureString(barCode, font);
 								var fHeight = size.Height;
 								var r = new RectangleF(0, fDeltaTop, width, fHeight);
@@ -576,7 +576,7 @@ namespace LiLA {
 				// that width.
 				htmlTable.Replace("#WIDTH#", maximumBarcodeWidth.ToString(CultureInfo.CurrentCulture));
 
-				pfc.Dispose();
+				barcodeFont.Dispose();
 				font.Dispose();
 				brush.Dispose();
 				sf.Dispose();

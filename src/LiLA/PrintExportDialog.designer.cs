@@ -12,7 +12,7 @@ namespace LiLA {
 		private LocalizationButton buttonIncreaseFontSize;
 		private LocalizationButton buttonDecreaseFontSize;
 		private LocalizationButton buttonPreview;
-		private LocalizationLabel labelAutor;
+		private LocalizationLabel labelColumns;
 		private System.Windows.Forms.ListBox listBoxColumns;
 		private LocalizationRadioButton radioButtonBarcodes;
 		private LocalizationRadioButton radioButtonList;
@@ -58,7 +58,7 @@ namespace LiLA {
 			this.buttonIncreaseFontSize = new LocalizationButton();
 			this.buttonDecreaseFontSize = new LocalizationButton();
 			this.buttonPreview = new LocalizationButton();
-			this.labelAutor = new LocalizationLabel();
+			this.labelColumns = new LocalizationLabel();
 			this.listBoxColumns = new System.Windows.Forms.ListBox();
 			this.radioButtonBarcodes = new LocalizationRadioButton();
 			this.radioButtonList = new LocalizationRadioButton();
@@ -168,15 +168,15 @@ namespace LiLA {
 			this.buttonPreview.UseVisualStyleBackColor = true;
 			this.buttonPreview.Click += new System.EventHandler(this.buttonPreview_Click);
 			// 
-			// labelAutor
+			// labelColumns
 			// 
-			this.labelAutor.AutoSize = true;
-			this.labelAutor.LanguageKey = "L_COLUMNS";
-			this.labelAutor.Location = new System.Drawing.Point(-3, 0);
-			this.labelAutor.Name = "labelAutor";
-			this.labelAutor.Size = new System.Drawing.Size(46, 13);
-			this.labelAutor.TabIndex = 25;
-			this.labelAutor.Text = "Spalten:";
+			this.labelColumns.AutoSize = true;
+			this.labelColumns.LanguageKey = "L_COLUMNS";
+			this.labelColumns.Location = new System.Drawing.Point(-3, 0);
+			this.labelColumns.Name = "labelColumns";
+			this.labelColumns.Size = new System.Drawing.Size(46, 13);
+			this.labelColumns.TabIndex = 25;
+			this.labelColumns.Text = "Spalten:";
 			// 
 			// listBoxColumns
 			// 
@@ -269,7 +269,7 @@ namespace LiLA {
 			this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 						| System.Windows.Forms.AnchorStyles.Right)));
 			this.panel1.Controls.Add(this.tabControlPrintOrExport);
-			this.panel1.Controls.Add(this.labelAutor);
+			this.panel1.Controls.Add(this.labelColumns);
 			this.panel1.Controls.Add(this.listBoxColumns);
 			this.panel1.Location = new System.Drawing.Point(492, 12);
 			this.panel1.Name = "panel1";

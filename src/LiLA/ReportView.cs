@@ -154,7 +154,7 @@ namespace LiLA
                 _SelectedItemIndex = -1;
                 // This is the key compared with the search text to pick a row to auto-select. It
                 // becomes "Lesernummer" only in the reader counter view.
-                string lastNameCounters = "Buchnummer";
+                string idField = "Buchnummer";
                 RangeComboObject rentCombo = (RangeComboObject)comboBoxTimeRange.SelectedItem;
 
                 if (radioButtonHistory.Checked || radioButtonOverdueOnly.Checked)
@@ -206,7 +206,7 @@ namespace LiLA
                         {
                             newData["Lesernummer"] = counter.Key;
                             newData["Name"] = LocalizationForm.AVDB.Readers[counter.Key]["Name"];
-                            lastNameCounters = "Lesernummer";
+                            idField = "Lesernummer";
                         }
                         // The filter runs before "Counter" is set, so the search text never
                         // matches the count itself.
@@ -225,7 +225,7 @@ namespace LiLA
                     // The first row, in sorted order, whose number equals the search text ignoring
                     // case is auto-selected. A scanned or typed number therefore highlights its
                     // row.
-                    if (data[lastNameCounters].ToLowerInvariant() == filter.ToLowerInvariant())
+                    if (data[idField].ToLowerInvariant() == filter.ToLowerInvariant())
                     {
                         _SelectedItem = data;
                         break;
@@ -679,12 +679,12 @@ namespace LiLA
             updateView();
         }
 
-        internal void showBookHistory(string p)
+        internal void showBookHistory(string filter)
         {
             // Switching to history rebuilds the columns first. Setting the text then starts the
             // debounce, so the filter is applied on a later timer tick.
             radioButtonHistory.Checked = true;
-            textBoxSearch.Text = p;
+            textBoxSearch.Text = filter;
         }
 
         private void buttonEmptyFilterBox_Click(object sender, EventArgs e)
