@@ -344,27 +344,27 @@ namespace LiLA
         /// Antolin verweigerte Logzugriffe auf die Bilder, daher muss das mit temporärem Download gemacht werden.
         /// </summary>
 #pragma warning disable SCS0018 // Path traversal
-        internal static Image CoverFromId(string ant)
+        internal static Image CoverFromId(string antolinId)
         {
-            if (ant.Length==0)
+            if (antolinId.Length==0)
             {
                 return null;
             }
-            string file = ant + ".jpg";
-            string results = Path.Combine(AlterVerwalterDatabase.DataPath, STR_Antolincache);
-            string cov = Path.Combine(results, string.Format(CultureInfo.InvariantCulture, "a{0}", file));
+            string fileName = antolinId + ".jpg";
+            string cacheFolder = Path.Combine(AlterVerwalterDatabase.DataPath, STR_Antolincache);
+            string cov = Path.Combine(cacheFolder, string.Format(CultureInfo.InvariantCulture, "a{0}", fileName));
             try
             {
                 if (!File.Exists(cov))
                 {
-                    if (!Directory.Exists(results))
+                    if (!Directory.Exists(cacheFolder))
                     {
-                        Directory.CreateDirectory(results);
+                        Directory.CreateDirectory(cacheFolder);
                     }
                     using (WebClient wc = new WebClient())
                     {
                         wc.Headers.Add("User-Agent", STR_UserAgent);
-                        wc.DownloadFile("https://www.antolin.de/covers/" + file, cov);
+                        wc.DownloadFile("https://www.antolin.de/covers/" + fileName, cov);
                     }
                 }
                 // A Bitmap loaded from a path keeps the file locked while the image lives.

@@ -15,7 +15,7 @@ namespace LiLA
       /// </summary>
       internal static string AdjustFileName(string fileName)
          {
-         if (!fileName.ToLowerInvariant().EndsWith(".xml", System.StringComparison.OrdinalIgnoreCase))
+         if (!fileName.EndsWith(".xml", System.StringComparison.OrdinalIgnoreCase))
             fileName += ".xml";
 
          return fileName;

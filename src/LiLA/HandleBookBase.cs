@@ -97,7 +97,7 @@ namespace LiLA {
       if (e.ItemIndex < _ActualBookRents.Count) {
         XmlDatabase.SingleData d = _ActualBookRents[e.ItemIndex];
         string[] items = new string[] { d["Buchnummer"], d["Titel"], d["Verleihdatum"], d["Sollrueckgabe"] };
-        e.Item = new ListViewItem(new string[] { items[0], items[1], items[2], items[3] });
+        e.Item = new ListViewItem(items);
         if (d == _SelectedRent) {
           // The index of the matched rent is found only when its row is requested, so it stays -1
           // until that row is retrieved.

@@ -20,9 +20,9 @@ namespace LiLA {
         public ImportDialog() {
             this.InitializeComponent();
             Localization.ApplyLocalization(this);
-            // Maps each mapping panel to its preview text box and plus button. DefaultData is the
-            // number of combo/text pairs created at start: one for number, author and title, three
-            // for keywords, five for info.
+            // Maps each mapping panel to its preview text box and plus button. DefaultComboCount is
+            // the number of combo/text pairs created at start: one for number, author and title,
+            // three for keywords, five for info.
             ImportDialog._panelContent = new Dictionary<Panel, PanelComboTextbox>
             {
                 {
@@ -30,7 +30,7 @@ namespace LiLA {
                     new PanelComboTextbox
                     {
                         Panel = this.flowLayoutPanelNr,
-                        DefaultData = 1,
+                        DefaultComboCount = 1,
                         TextBox = this.textBoxNr,
                         AddComboSender = this.pictureBoxPlusNr,
                         DataKey = "Buchnummer"
@@ -41,7 +41,7 @@ namespace LiLA {
                     new PanelComboTextbox
                     {
                         Panel = this.flowLayoutPanelAuthor,
-                        DefaultData = 1,
+                        DefaultComboCount = 1,
                         TextBox = this.textBoxAuthor,
                         AddComboSender = this.pictureBoxPlusAuthor,
                         DataKey = "Autor"
@@ -52,7 +52,7 @@ namespace LiLA {
                     new PanelComboTextbox
                     {
                         Panel = this.flowLayoutPanelTitle,
-                        DefaultData = 1,
+                        DefaultComboCount = 1,
                         TextBox = this.textBoxTitle,
                         AddComboSender = this.pictureBoxPlusTitle,
                         DataKey = "Titel"
@@ -63,7 +63,7 @@ namespace LiLA {
                     new PanelComboTextbox
                     {
                         Panel = this.flowLayoutPanelKeywords,
-                        DefaultData = 3,
+                        DefaultComboCount = 3,
                         TextBox = this.textBoxKeywords,
                         AddComboSender = this.pictureBoxPlusKeyword,
                         DataKey = "Schlagworte"
@@ -74,7 +74,7 @@ namespace LiLA {
                     new PanelComboTextbox
                     {
                         Panel = this.flowLayoutPanelInfo,
-                        DefaultData = 5,
+                        DefaultComboCount = 5,
                         TextBox = this.textBoxInfo,
                         AddComboSender = this.pictureBoxPlusInfo,
                         DataKey = "Info"
@@ -109,16 +109,16 @@ namespace LiLA {
 
         private void PopulatePanelsWithControls() {
             foreach (var r in _panelContent.Values) {
-                this.PopulatePanelWithControls(r.Panel, r.DefaultData);
+                this.PopulatePanelWithControls(r.Panel, r.DefaultComboCount);
             }
         }
 
-        private void PopulatePanelWithControls(Panel panel, int num) {
+        private void PopulatePanelWithControls(Panel panel, int comboCount) {
             // The leading prefix box is added only to an empty panel, so a panel never gets two.
             if (panel.Controls.Count == 0) {
                 this.AddTextControl(panel);
             }
-            for (var n = 0; n < num; n++) {
+            for (var n = 0; n < comboCount; n++) {
                 this.AddComboTextboxSet(panel);
             }
         }
@@ -232,7 +232,7 @@ namespace LiLA {
                         // Selecting the first checked row raises SelectedIndexChanged, which fills
                         // the combos and the preview from that row.
                         foreach (ListViewItem lvi in this.listViewFileContents.CheckedItems) {
-                            (lvi).Selected = true;
+                            lvi.Selected = true;
                             break;
                         }
                     }
@@ -404,14 +404,14 @@ namespace LiLA {
                     if (busyThread == null) {
                         busyThread = BusyOverlay.DisplayBusyOverlay(this);
                     }
-                    var newIdIsMissing = newBook.Title.Length == 0;
+                    var newTitleIsMissing = newBook.Title.Length == 0;
                     // AVDB.Books covers numbers already in the catalogue; importSids covers
                     // numbers taken by earlier rows of this import.
                     var newIdExistsAlready = AVDB.Books[newBook.Id] != null || importSids.Contains(newBook.Id);
                     // The suggested number is computed only for a duplicate, and it avoids numbers
                     // used in this batch.
                     var autoId = newIdExistsAlready ? NextFreeBookId(importSids) : null;
-                    insertBook = !newIdIsMissing && !newIdExistsAlready;
+                    insertBook = !newTitleIsMissing && !newIdExistsAlready;
                     if (insertBook) { // avoid showing the "missing data" dialog
                         importSids.Add(newBook.Id);
                         break;
@@ -420,7 +420,7 @@ namespace LiLA {
                     // next pass.
                     BusyOverlay.CloseBusyOverlay(busyThread);
                     busyThread = null;
-                    using (var editBookForm = new FillMissingData(newBook, newIdIsMissing, newIdExistsAlready, autoId))
+                    using (var editBookForm = new FillMissingData(newBook, newTitleIsMissing, newIdExistsAlready, autoId))
                     switch (editBookForm.ShowDialog()) {
                     case DialogResult.OK:
                         newBook = editBookForm.EditedBook;
@@ -1104,7 +1104,7 @@ namespace LiLA {
         /// button that extends it.
         /// </summary>
         private class PanelComboTextbox {
-            public int DefaultData { get; set; }
+            public int DefaultComboCount { get; set; }
             public Panel Panel { get; set; }
             public TextBox TextBox { get; set; }
             public Control AddComboSender { get; set; }
