@@ -82,7 +82,7 @@ namespace LiLA.Tests
             Box.Text = "T7-B1";
             Assert.False(PumpUntil(() => Box.Text.Length == 0, 2 * Program.FilterDelay + 200));
             Assert.NotNull(AVDB.GetBookRentFromBookId("T7-B1"));
-            var msg = Message.Create(Box.Handle, 0x0100, new IntPtr((int)Keys.Return), IntPtr.Zero);
+            var msg = Message.Create(Box.Handle, NativeMethods.WM_KEYDOWN, new IntPtr((int)Keys.Return), IntPtr.Zero);
             Assert.True(Box.PreProcessMessage(ref msg));
             Assert.Equal("", Box.Text);
             Assert.Null(AVDB.GetBookRentFromBookId("T7-B1"));

@@ -124,8 +124,7 @@ namespace LiLA.Tests
         }
 
         /// <summary>
-        /// The format strings with the number of arguments their callers pass; the second block
-        /// are the ones agreed for the windows of the other issues.
+        /// The format strings with the number of arguments their callers pass.
         /// </summary>
         [Theory]
         [InlineData("L_RENT_LOG", 5)]

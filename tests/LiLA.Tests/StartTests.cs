@@ -419,7 +419,7 @@ namespace LiLA.Tests
 
         static void Press(Form form, Keys key)
         {
-            var msg = Message.Create(form.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            var msg = Message.Create(form.Handle, NativeMethods.WM_KEYDOWN, (IntPtr)key, IntPtr.Zero);
             form.PreProcessMessage(ref msg);
             Ui.Pump();
         }
